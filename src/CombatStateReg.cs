@@ -1,7 +1,6 @@
 using UnityEngine;
 using Assets.Code.States;
 using Assets.Interfaces;
-using SimpleJson;
 
 
 

@@ -15,7 +15,7 @@ namespace Assets.Code.States
 		public Level2PlayState(StateManager mgr)
 		{
 			manager = mgr;
-			Debug.Log ("Constructing Level 1");
+			Debug.Log ("Constructing Level 2");
 		}
 
 		/// <summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using SimpleJson;
 using Assets.Code.States;
 using Assets.Interfaces;
 

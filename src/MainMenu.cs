@@ -1,7 +1,6 @@
 using Assets.Code.States;
 using UnityEngine;
 using Assets.Interfaces;
-using SimpleJson;
 
 namespace Assets.Code.States
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Assets.Code.States;
-using SimpleJson;
 using Assets.Interfaces;
 
 namespace Assets.Code.States
